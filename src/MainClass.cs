@@ -1,0 +1,57 @@
+using System;
+using System.Windows.Forms;
+using System.Reflection;
+using System.Collections.Generic;
+using System.Resources;
+using Produire;
+
+partial class MainClass
+{
+    private static ScriptEngine sr;
+    private static Dictionary<string, Assembly> list = new Dictionary<string, Assembly>();
+    private static ResourceManager rm = new ResourceManager("テスプリv240623", typeof(MainClass).Assembly);
+    /// <summary>
+    /// Looks up a resource named exactly as the requested assembly name. A missing or bad resource
+    /// returns null, letting the runtime report its usual load failure.
+    /// </summary>
+    private static Assembly Resolve(object a, ResolveEventArgs b)
+    {
+        string str = b.Name;
+        if (!list.ContainsKey(str))
+            try
+            {
+                Assembly asm = Assembly.Load((byte[])rm.GetObject(str));
+                // The cache is keyed by full name, matching the keys the static constructor uses.
+                list[asm.FullName] = asm;
+            }
+            catch(Exception)
+            {
+            }
+        Assembly found;
+        list.TryGetValue(str, out found);
+        return found;
+    }
+    static MainClass()
+    {
+        // Register the handler before loading, so references these libraries make during their own
+        // load can be answered from the resources.
+        AppDomain.CurrentDomain.AssemblyResolve += new ResolveEventHandler(Resolve);
+        Assembly a;
+        a = Assembly.Load((byte[])rm.GetObject("utopiatHost"));
+        list[a.FullName] = a;
+        a = Assembly.Load((byte[])rm.GetObject("utopiatControl"));
+        list[a.FullName] = a;
+        a = Assembly.Load((byte[])rm.GetObject("ProduireCore"));
+        list[a.FullName] = a;
+    }
+
+    [STAThread]
+    public static void Main(string[] a)
+    {
+        Application.EnableVisualStyles();
+        // This must run before any window is created.
+        Application.SetCompatibleTextRenderingDefault(false);
+        MainClass mainClass = new MainClass();
+        mainClass.RunCode(a);
+    }
+}
