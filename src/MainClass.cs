@@ -11,7 +11,7 @@ partial class MainClass
     private static Dictionary<string, Assembly> list = new Dictionary<string, Assembly>();
     private static ResourceManager rm = new ResourceManager("テスプリv240623", typeof(MainClass).Assembly);
     /// <summary>
-    /// Looks up a resource named exactly as the requested assembly name. A missing or bad resource
+    /// Looks up a resource named as the requested assembly's short name. A missing or bad resource
     /// returns null, letting the runtime report its usual load failure.
     /// </summary>
     private static Assembly Resolve(object a, ResolveEventArgs b)
@@ -20,9 +20,9 @@ partial class MainClass
         if (!list.ContainsKey(str))
             try
             {
-                Assembly asm = Assembly.Load((byte[])rm.GetObject(str));
-                // The cache is keyed by full name, matching the keys the static constructor uses.
-                list[asm.FullName] = asm;
+                Assembly asm = Assembly.Load((byte[])rm.GetObject(new AssemblyName(str).Name));
+                // Cached under the requested name, which the next such request looks up.
+                list[str] = asm;
             }
             catch(Exception)
             {

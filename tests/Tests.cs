@@ -13,7 +13,9 @@ class Tests
         Console.SetOut(output);
         Assembly.LoadFrom("bin/テスプリ.exe").EntryPoint.Invoke(null, new object[] { new[] { "一", "二" } });
         Console.SetOut(stdout);
-        bool[] checks = { output.ToString() == "「こんにちは」を表示する\n一\n二\n", false };
+        // Resolve answers, once for all, another name of a library it holds.
+        string other = "utopiatHost, Culture=ja";
+        bool[] checks = { output.ToString() == "「こんにちは」を表示する\n一\n二\n", false, Assembly.Load(other) == Assembly.Load(other) };
         // Resolve finds no resource for this name, so the usual load failure stands.
         try
         {
@@ -24,7 +26,7 @@ class Tests
             checks[1] = true;
         }
         int failed = Array.FindAll(checks, ok => !ok).Length;
-        Console.WriteLine(2 - failed + " passed, " + failed + " failed");
+        Console.WriteLine(3 - failed + " passed, " + failed + " failed");
         return failed;
     }
 }
