@@ -20,9 +20,8 @@ partial class MainClass
         if (!list.ContainsKey(str))
             try
             {
-                Assembly asm = Assembly.Load((byte[])rm.GetObject(new AssemblyName(str).Name));
                 // Cached under the requested name, which the next such request looks up.
-                list[str] = asm;
+                list[str] = Assembly.Load((byte[])rm.GetObject(new AssemblyName(str).Name));
             }
             catch(Exception)
             {
@@ -35,7 +34,7 @@ partial class MainClass
     {
         // Register the handler before loading, so references these libraries make during their own
         // load can be answered from the resources.
-        AppDomain.CurrentDomain.AssemblyResolve += new ResolveEventHandler(Resolve);
+        AppDomain.CurrentDomain.AssemblyResolve += Resolve;
         Assembly a;
         a = Assembly.Load((byte[])rm.GetObject("utopiatHost"));
         list[a.FullName] = a;
