@@ -3,9 +3,9 @@ using Produire;
 partial class MainClass
 {
     // Runs the program's script from the resources with the command-line arguments.
-    private void RunCode(string[] a)
+    private void RunCode(string[] args)
     {
-        sr = new ScriptEngine();
-        sr.Run(rm.GetString("script"), a);
+        engine = new ScriptEngine();
+        engine.Run(rm.GetString("script"), args);
     }
 }

@@ -7,27 +7,27 @@ using Produire;
 
 partial class MainClass
 {
-    private static ScriptEngine sr;
-    private static Dictionary<string, Assembly> list = new Dictionary<string, Assembly>();
+    private static ScriptEngine engine;
+    private static Dictionary<string, Assembly> cache = new Dictionary<string, Assembly>();
     private static ResourceManager rm = new ResourceManager("テスプリv240623", typeof(MainClass).Assembly);
     /// <summary>
     /// Looks up a resource named as the requested assembly's short name. A missing or bad resource
     /// returns null, letting the runtime report its usual load failure.
     /// </summary>
-    private static Assembly Resolve(object a, ResolveEventArgs b)
+    private static Assembly Resolve(object sender, ResolveEventArgs args)
     {
-        string str = b.Name;
-        if (!list.ContainsKey(str))
+        string name = args.Name;
+        if (!cache.ContainsKey(name))
             try
             {
                 // Cached under the requested name, which the next such request looks up.
-                list[str] = Assembly.Load((byte[])rm.GetObject(new AssemblyName(str).Name));
+                cache[name] = Assembly.Load((byte[])rm.GetObject(new AssemblyName(name).Name));
             }
             catch(Exception)
             {
             }
         Assembly found;
-        list.TryGetValue(str, out found);
+        cache.TryGetValue(name, out found);
         return found;
     }
     static MainClass()
@@ -37,20 +37,20 @@ partial class MainClass
         AppDomain.CurrentDomain.AssemblyResolve += Resolve;
         Assembly a;
         a = Assembly.Load((byte[])rm.GetObject("utopiatHost"));
-        list[a.FullName] = a;
+        cache[a.FullName] = a;
         a = Assembly.Load((byte[])rm.GetObject("utopiatControl"));
-        list[a.FullName] = a;
+        cache[a.FullName] = a;
         a = Assembly.Load((byte[])rm.GetObject("ProduireCore"));
-        list[a.FullName] = a;
+        cache[a.FullName] = a;
     }
 
     [STAThread]
-    public static void Main(string[] a)
+    public static void Main(string[] args)
     {
         Application.EnableVisualStyles();
         // This must run before any window is created.
         Application.SetCompatibleTextRenderingDefault(false);
         MainClass mainClass = new MainClass();
-        mainClass.RunCode(a);
+        mainClass.RunCode(args);
     }
 }
