@@ -26,7 +26,7 @@ class Tests
             checks[1] = true;
         }
         int failed = Array.FindAll(checks, ok => !ok).Length;
-        Console.WriteLine(3 - failed + " passed, " + failed + " failed");
+        Console.WriteLine(checks.Length - failed + " passed, " + failed + " failed");
         return failed;
     }
 }
